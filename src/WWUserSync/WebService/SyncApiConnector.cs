@@ -257,7 +257,7 @@ namespace WWUserSync.WebService {
         public static async Task<bool> LeaveUser(string userUid, string groupLogin) {
             // Create request
             SyncRequestFactory factory = new SyncRequestFactory();
-            factory.CreateJoinUserRequest(userUid, groupLogin);
+            factory.CreateLeaveUserRequest(userUid, groupLogin);
 
             // Post request and analyze response
             string response = await Post(factory.Request.ToString());

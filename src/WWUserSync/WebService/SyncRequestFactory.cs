@@ -242,7 +242,7 @@ namespace WWUserSync.WebService {
 
         public void AddLeaveUserRequest(string uid) {
             JObject request = new JObject();
-            request.Add("method", "join_user");
+            request.Add("method", "leave_user");
             JObject parameter = new JObject();
             parameter.Add("uid", uid);
             request.Add("params", parameter);

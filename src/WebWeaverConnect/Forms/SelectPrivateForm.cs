@@ -8,7 +8,7 @@ namespace WebWeaverConnect.Forms
 {
     public partial class SelectPrivateForm : Form
     {
-        System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("WebWeaverConnect.WinFormStrings", typeof(MainForm).Assembly);
+        System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("WebWeaverConnect.WinFormStrings", typeof(ExcelMainForm).Assembly);
 
         public SelectPrivateForm()
         {
