@@ -162,6 +162,7 @@ namespace PlatformServer
                     string login = (string)p["user_name"];
                     if (string.IsNullOrEmpty(login) || Accounts.ContainsKey(login)) return "Der Login " + login + " ist schon vergeben.";
                     if (!MappingKnown(p)) return "Unbekannte Zuordnung " + p["mapping1"] + ".";
+                    if (Accounts.Values.Any(a => a.Uid != null && a.Uid == (string)p["uid"])) return "Die ID " + p["uid"] + " ist schon vergeben.";
                     Accounts[login] = new Account
                     {
                         Login = login, Name = (string)p["fullname"], Uid = (string)p["uid"], Type = (int)p["type"],
