@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -74,7 +75,7 @@ namespace WebWeaverConnect.Tests
 
         public static T Run<T>(Func<Task<T>> call)
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(loop);
             LastCaption = null;
             using (var timer = new System.Windows.Forms.Timer() { Interval = 50 })
             {
@@ -103,17 +104,51 @@ namespace WebWeaverConnect.Tests
             Run(async () => { await call(); return true; });
         }
 
-        public static void Run(Action call)
+        public static void Run(Action call, Func<bool> until = null)
         {
-            Run(() => { call(); return true; });
+            Run(async () =>
+            {
+                call();
+                while (until != null && !until())
+                {
+                    await Task.Delay(10);
+                }
+                return true;
+            });
         }
 
-        public static void Pump(Func<bool> until)
+        /// <summary>
+        /// Takes the continuations of the program's awaits, as the window loop's context would,
+        /// for Pump to run on the test's thread.
+        /// </summary>
+        private sealed class Loop : SynchronizationContext
+        {
+            public readonly ConcurrentQueue<Action> Queue = new ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                Queue.Enqueue(() => callback(state));
+            }
+        }
+
+        private static readonly Loop loop = new Loop();
+
+        private static void Pump(Func<bool> until)
         {
             for (DateTime end = DateTime.Now.AddSeconds(30); !until() && DateTime.Now < end; Thread.Sleep(5))
             {
+                while (loop.Queue.TryDequeue(out Action continuation))
+                {
+                    continuation();
+                }
                 Application.DoEvents();
             }
+            Assert.True(until(), "The program did not finish in time.");
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
         }
 
         public static T Field<T>(object form, string name)
