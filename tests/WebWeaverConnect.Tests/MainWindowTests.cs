@@ -50,6 +50,22 @@ namespace WebWeaverConnect.Tests
         }
 
         [Fact]
+        public void The_data_protection_notice_shows_and_Beenden_closes_the_window()
+        {
+            using (var standIn = new StandIn())
+            {
+                standIn.LogIn();
+                var form = new ExcelMainForm();
+                form.Show();
+
+                Ui.Run(() => Ui.Call(form, "openDataprotectInfo"));
+                Assert.Equal("Datenschutz", Ui.LastCaption);
+                Ui.Run(Ui.Field<ToolStripMenuItem>(form, "menuExit").PerformClick);
+                Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
         public void Logout_ends_the_session_and_shows_the_login_window()
         {
             using (var standIn = new StandIn())

@@ -23,6 +23,8 @@ namespace WebWeaverConnect.Forms
         public LogListForm()
         {
             InitializeComponent();
+            // Opened beside the main window, it may be the last window left.
+            FormClosed += Program.FormClosed;
             LogFiles = Directory.GetFiles(LogFolder(), "*.log").OrderByDescending(path => Path.GetFileName(path), StringComparer.Ordinal).ToList();
             foreach (string path in LogFiles)
             {
