@@ -249,7 +249,7 @@ namespace WWUserSync.WebService {
         }
 
         /// <summary>
-        /// Send membership request of user for group with given login.
+        /// Let user leave group with given login.
         /// </summary>
         /// <param name="userUid">UID of user</param>
         /// <param name="groupLogin">Login of group</param>
