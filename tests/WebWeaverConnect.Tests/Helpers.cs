@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using CourseletEditor.Utils;
 using CourseletEditor.WebService;
 using PlatformServer;
+using WebWeaverConnect.Forms;
 using WebWeaverConnect.Properties;
 using Xunit;
 
@@ -29,6 +30,7 @@ namespace WebWeaverConnect.Tests
         public const string Domain = "gym-muster.schule.example", School = "schule@gym-muster.schule.example";
         public readonly Platform Platform;
         private readonly Server server;
+        private readonly string[] logs = Directory.GetFiles(LogListForm.LogFolder());
 
         public StandIn(int pageSize = 2)
         {
@@ -61,6 +63,11 @@ namespace WebWeaverConnect.Tests
                 form.Dispose();
             }
             server.Stop();
+            // The tests' own syncs leave no run in the program's history.
+            foreach (string log in Directory.GetFiles(LogListForm.LogFolder()).Except(logs))
+            {
+                File.Delete(log);
+            }
         }
     }
 

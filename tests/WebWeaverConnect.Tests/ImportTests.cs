@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CourseletEditor.Model;
@@ -78,14 +79,36 @@ namespace WebWeaverConnect.Tests
             using (var standIn = new StandIn())
             {
                 standIn.LogIn();
-                string before = string.Join("|", standIn.Platform.People.Select(a => a.Login + a.Name + a.Mapping)) + standIn.Platform.Mappings.Count;
+                string before = Held(standIn);
 
                 ImportForm form = Sync(false, Teachers, Students, Partners);
 
                 Assert.Equal(5, form.Changes.Count);
                 Assert.Equal(5, Ui.Field<DataGridView>(form, "dataGridImport").Rows.Count);
-                Assert.Equal(before, string.Join("|", standIn.Platform.People.Select(a => a.Login + a.Name + a.Mapping)) + standIn.Platform.Mappings.Count);
+                Assert.Equal(before, Held(standIn));
             }
+        }
+
+        [Fact]
+        public void A_list_that_cannot_be_read_stops_the_sync_before_any_change()
+        {
+            using (var standIn = new StandIn())
+            {
+                standIn.LogIn();
+                string before = Held(standIn);
+
+                ImportForm form = Sync(true, Path.Combine(Path.GetTempPath(), "fehlt", "lehrer.xlsx"), Students, Partners);
+
+                Assert.Equal("Fehler", Ui.LastCaption);
+                Assert.Empty(form.Changes);
+                Assert.Equal(before, Held(standIn));
+                Assert.EndsWith("Es wurde nichts geändert.", Ui.Field<Label>(form, "labelStatus").Text);
+            }
+        }
+
+        private static string Held(StandIn standIn)
+        {
+            return string.Join("|", standIn.Platform.People.Select(a => a.Login + a.Name + a.Mapping)) + standIn.Platform.Mappings.Count;
         }
 
         [Fact]

@@ -66,6 +66,13 @@ namespace WebWeaverConnect.Forms
             for (int type = 0; type < paths.Length; type++)
             {
                 lists[type] = string.IsNullOrEmpty(paths[type]) ? new List<ImportUser>() : Importer.usersForFile(paths[type], type);
+                // Planned as empty, a list that is set but can't be read would delete its role's accounts.
+                if (!string.IsNullOrEmpty(paths[type]) && Importer.ReadFailed)
+                {
+                    labelStatus.Text = "Die Liste \"" + paths[type] + "\" konnte nicht gelesen werden. Es wurde nichts geändert.";
+                    buttonDone.Enabled = true;
+                    return;
+                }
             }
 
             labelStatus.Text = "Benutzer der Plattform werden gelesen ...";

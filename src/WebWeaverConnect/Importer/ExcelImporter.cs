@@ -16,12 +16,18 @@ namespace WebWeaverConnect.Importer
 	public class ExcelImporter
 	{
 		/// <summary>
+		/// Whether the last file could not be read.
+		/// </summary>
+		public bool ReadFailed;
+
+		/// <summary>
 		/// The first row holds the column names and is skipped, as are empty rows. A file that
-		/// cannot be read is reported in a message box and gives an empty list.
+		/// cannot be read is reported in a message box, gives an empty list and sets ReadFailed.
 		/// </summary>
 		public List<ImportUser> usersForFile(string path, int type)
 		{
 			List<ImportUser> users = new List<ImportUser>();
+			ReadFailed = false;
 			try
 			{
 				using (FileStream stream = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
@@ -60,6 +66,7 @@ namespace WebWeaverConnect.Importer
 			{
 				MessageBox.Show("Die Datei \"" + path + "\" konnte nicht gelesen werden: " + e.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				users.Clear();
+				ReadFailed = true;
 			}
 			return users;
 		}
