@@ -73,6 +73,9 @@ namespace WebWeaverConnect.Tests
                 Assert.True(Ui.Run(() => SyncApiConnector.DeleteMapping(StandIn.School, new UserMapping() { Id = id })));
                 Assert.False(standIn.Platform.Mappings.ContainsKey(id));
             }
+
+            // A reply that reports success but holds no mapping gives the failure value 0.
+            Assert.Equal(0, new SyncResponseAnalyzer("[{\"result\":{\"method\":\"add_mapping\",\"return\":\"OK\"}}]").AnalyzeAddMapping());
         }
 
         [Fact]

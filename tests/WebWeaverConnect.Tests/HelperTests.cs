@@ -50,6 +50,12 @@ namespace WebWeaverConnect.Tests
         }
 
         [Fact]
+        public void A_date_without_a_user_entry_has_no_user()
+        {
+            Assert.Null(new ObjectDate(JObject.Parse("{ date: 5 }")).User);
+        }
+
+        [Fact]
         public void The_login_history_keeps_each_login_once_with_its_latest_token()
         {
             Settings.Default.LoginHistory = "kein Base64";

@@ -17,7 +17,7 @@ namespace CourseletEditor.Model
         {
             // date is required and must be numeric, otherwise the cast throws.
             Timestamp = (long)json["date"];
-            User = new User((JObject)json["user"]);
+            if (json["user"] != null) { User = new User((JObject)json["user"]); }
         }
     }
 

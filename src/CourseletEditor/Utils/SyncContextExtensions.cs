@@ -21,7 +21,9 @@ namespace CourseletEditor.Utils
                     timer.Dispose();
                     context.Post(__ => action(), null);
                 },
-                null, delay, TimeSpan.FromMilliseconds(-1));
+                null, Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
+            // Started only once it is stored, so the callback never finds it null.
+            timer.Change(delay, TimeSpan.FromMilliseconds(-1));
         }
     }
 }

@@ -24,10 +24,8 @@ namespace WWUserSync.WebService {
             Analyze();
             if (Success) {
                 JObject jsonObj = ObjectForMethod("add_mapping");
-                if (jsonObj != null) {
-                    // A successful reply that lacks a mapping object throws here instead of
-                    // returning 0.
-                    return (int)((JObject)jsonObj["mapping"])["id"];
+                if (jsonObj?["mapping"] is JObject mapping) {
+                    return (int)mapping["id"];
                 }
             }
             // 0 is the failure value that AddMapping passes back to its callers.
