@@ -53,14 +53,14 @@ namespace WebWeaverConnect.Forms {
         }
 
         private void buttonDone_MouseEnter(object sender, EventArgs e) {
-            this.buttonDone.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(108)))), ((int)(((byte)(184)))));
+            this.buttonDone.BackColor = System.Drawing.Color.FromArgb(0, 108, 184);
         }
 
         /// <summary>
         /// Restores the BackColor set in the designer; keep both values the same.
         /// </summary>
         private void buttonDone_MouseLeave(object sender, EventArgs e) {
-            this.buttonDone.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(160)))), ((int)(((byte)(253)))));
+            this.buttonDone.BackColor = System.Drawing.Color.FromArgb(0, 160, 253);
         }
     }
 }
