@@ -26,8 +26,7 @@ namespace CourseletEditor.Model
             Moderator = null;
             if (m != null && m["login"] != null)
             {
-                User user = new User(m);
-                Moderator = user;
+                Moderator = new User(m);
             }
             JArray memberrights = (JArray)json["member_rights"];
             MemberRights = new List<string>();
